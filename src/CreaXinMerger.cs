@@ -142,6 +142,9 @@ namespace creaxin_merger
         {
             // CreaXin
             int count = Config.creaxin[ROMnr, Config.ROM_SIZE[ROMnr] - 0x1000 + 4089];
+            // The tables hold 24 entries (the CreaXin1 menu limit), so a larger count is no menu.
+            if (count > 24)
+                return false;
             Config.creaxin_menu_count[ROMnr] = count;
             for (int i = 0; i < count; i++)
             {

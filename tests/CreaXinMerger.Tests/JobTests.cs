@@ -110,6 +110,8 @@ namespace CreaXinMerger.Tests
             var rom = Image(65536, 1, 5000);
             rom[65535] = 0xbc;
             Assert.False(Load(0, rom));
+            rom[65536 - 7] = 30;
+            Assert.False(Load(0, rom));
         }
 
         [Fact]
