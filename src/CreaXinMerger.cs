@@ -275,7 +275,8 @@ namespace creaxin_merger
             clear_flash_data();
             Copy_CreaXin();
             clear_creaxin_data();
-            BuildFLASH(0);
+            if (!BuildFLASH(0))
+                MessageBox.Show("WARNING: Not all programs fit into the FLASH or the Menu (24 items), the rest is left out");
             SaveFLASH();
         }
 

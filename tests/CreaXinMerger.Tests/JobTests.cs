@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -203,6 +204,27 @@ namespace CreaXinMerger.Tests
             Assert.False(Merge(size));
             Assert.Equal(2, Config.merg[size - 7]);
             Assert.Equal(second.Skip(4000).Take(1000), Config.merg.Skip(126000).Take(1000));
+            // Create warns of what is left out before its Save dialog, here cancelled.
+            using (var form = new creaxin_merger.CreaXinMerger())
+            {
+                Config.ROM_SIZE[8] = size;
+                Config.ROM_Count = 2;
+                var shown = new List<string>();
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                    {
+                        shown.Add(dialog.GetType().Name);
+                        dialog.Close();
+                    }
+                };
+                timer.Start();
+                Call(form, "bMerge_Click", form, EventArgs.Empty);
+                timer.Stop();
+                Assert.Equal(2, shown.Count);
+                Assert.Equal("MessageBoxForm", shown[0]);
+            }
 
             Reset();
             Load(0, Image(32768, 1, Enumerable.Range(1, 24).Select(i => 100 * i).ToArray()));
