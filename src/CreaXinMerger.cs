@@ -91,6 +91,7 @@ namespace creaxin_merger
                 }
                 else
                     bRom = false;
+                fs.Close();
             }
             else
             {
