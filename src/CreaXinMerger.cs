@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 
@@ -48,7 +47,6 @@ namespace creaxin_merger
         */        
         private bool LoadROM(int IMGnr)
         {
-            string hex_signature = "";
             bool bRom = true;
 
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
@@ -67,7 +65,6 @@ namespace creaxin_merger
                 if (checkXin1ROM(IMGnr, length))
                 {
                     BinaryReader r = new BinaryReader(fs);
-                    byte[] buffer = new byte[length];
                     // Load into array
                     for (int i = 0; i < length; i++)
                         Config.creaxin[IMGnr, i] = r.ReadByte();
@@ -77,7 +74,6 @@ namespace creaxin_merger
                     return TURE or FALSE
                     */
                     byte[] last_byte = { Config.creaxin[IMGnr, length - 6], Config.creaxin[IMGnr, length - 5], Config.creaxin[IMGnr, length - 4], Config.creaxin[IMGnr, length - 3], Config.creaxin[IMGnr, length - 2], Config.creaxin[IMGnr, length - 1] };
-                    hex_signature = BitConverter.ToString(last_byte);
                     // The signature is compared against the array copy, so it can only be checked
                     // after loading.
                     if (!checkXin1ROM(last_byte))
@@ -174,8 +170,6 @@ namespace creaxin_merger
             int offset;
             int brutto;
 
-            string hex_string;
-
             for (int i = 0; i < Config.creaxin_menu_count[ROMnr]; i++)
             {
                 // liczy adres rzeczywisty na podstawie tablicy
@@ -185,7 +179,6 @@ namespace creaxin_merger
                 // The address is page * 8 kB + (column 1 - 128) * 256 + low byte. For example,
                 // page 2, column 1 = 0x83 and low 0x10 give 16384 + 768 + 16 = 17168.
                 real_add = numerstrony * 0x2000 + offset * 0x100 + brutto;
-                hex_string = real_add.ToString("X4");
 
                 // adres rzeczywisty
                 Config.real_addres[ROMnr, i] = real_add;
