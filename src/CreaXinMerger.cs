@@ -444,11 +444,11 @@ namespace creaxin_merger
                 if (saveFileDialog1.FileName != "")
                 {
                     FileStream fs = new FileStream(saveFileDialog1.FileName, FileMode.Create, FileAccess.Write);
-                    BinaryWriter r = new BinaryWriter(fs);
+                    BinaryWriter w = new BinaryWriter(fs);
                     // Exactly ROM_SIZE[8] bytes are written, the chosen flash size, even though
                     // merg is 1 MB.
                     for (int i = 0; i < Config.ROM_SIZE[8]; i++)
-                        r.Write(Config.merg[i]);
+                        w.Write(Config.merg[i]);
                     MessageBox.Show("The file has been saved.");
                     fs.Close();
                 }
